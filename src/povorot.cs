@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class povorot : MonoBehaviour {
+	public float z;
+	void Awake ()
+	{
+		
+		// Runs in Awake, so the rotation is in place before any Start. z is in degrees.
+		transform.rotation =  Quaternion.Euler (0, 0, transform.rotation.z + z);
+		
+	}
+}
