@@ -89,6 +89,7 @@ public class EnemyDamage : MonoBehaviour {
 		if (gameObject.name.Contains ("Boss")) {
 			// Boss progress runs from 0 at full health to 1 at zero health.
 			Car.BossHard = 1 - HP / HPMAX;
+			Boss.BossHP = HP;
 		}
 	}
 

@@ -6,7 +6,7 @@ public class Sparks : MonoBehaviour {
 	public static string Carside;
 	public GameObject sparkR;
 	public GameObject sparkL;
-	void Start () {}
+	void Start () {Carside = null;}
 	void Update () 
 	{
 		// Both sparks are cleared each frame so only the side named in Carside shows.
@@ -21,6 +21,10 @@ public class Sparks : MonoBehaviour {
 	{
 		if (col.gameObject.name.Contains("Trash") |col.gameObject.name.Contains("Down") | col.gameObject.name.Contains("Road")) 
 		{
+			// The car drives toward +x, so its left side is +y.
+			if (col.transform.position.y > transform.position.y) {Carside = "L";} else {Carside = "R";}
 		}
 	}
+
+	void OnCollisionExit2D (Collision2D col) {Carside = null;}
 }

@@ -1,0 +1,36 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+
+/// <summary>
+/// The scenes' generic step: every reference field that a scene leaves unassigned gets a blank
+/// of its own, named after the field (missing art is a blank sprite, clip or texture).
+/// </summary>
+public static class Blanks
+{
+	public static void Fill(GameObject root)
+	{
+		foreach (var c in root.GetComponents<Component>().ToList())
+			foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			{
+				if (!(f.IsPublic || f.IsDefined(typeof(SerializeField))) || f.DeclaringType.Assembly == typeof(GameObject).Assembly) continue;
+				var t = f.FieldType;
+				if (t == typeof(GUIStyle)) { if (f.GetValue(c) == null) f.SetValue(c, new GUIStyle()); continue; }
+				if (!typeof(UnityEngine.Object).IsAssignableFrom(t) || (UnityEngine.Object)f.GetValue(c) != null) continue;
+				if (t == typeof(GameObject) || typeof(Component).IsAssignableFrom(t))
+				{
+					var g = new GameObject(f.Name);
+					g.transform.SetParent(c.transform, false);
+					f.SetValue(c, t == typeof(GameObject) ? g : t == typeof(Transform) ? g.transform : g.AddComponent(t));
+				}
+				else
+				{
+					var blank = (UnityEngine.Object)Activator.CreateInstance(t == typeof(Texture) ? typeof(Texture2D) : t);
+					blank.name = f.Name;
+					f.SetValue(c, blank);
+				}
+			}
+		foreach (var child in root.transform.Cast<Transform>().ToList()) Fill(child.gameObject);
+	}
+}
