@@ -33,8 +33,6 @@ public class Car : MonoBehaviour {
 		HP = 100 + MainMenu.curStat3;
 		if (CarSelect.carnumber == 1 & CarSelect.IvPaint == 4) HP -= 20;
 		currentHP = HP;
-		// Level 20's goal is to repair the car to full, so it starts damaged.
-		if (Application.loadedLevel == 20) currentHP = HP / 4;
 		Taran = 0.5f;
 		if (CarSelect.carnumber == 3 & MainMenu.ArmTaran == 2) Taran *= 1.15f;
 		if (CarSelect.carnumber == 2 & MainMenu.HotSport == 2 | CarSelect.carnumber == 5 & MainMenu.KrazEngine == 2) control = 1.3f;

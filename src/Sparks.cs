@@ -26,5 +26,6 @@ public class Sparks : MonoBehaviour {
 		}
 	}
 
-	void OnCollisionExit2D (Collision2D col) {Carside = null;}
+	// Cleared before each physics step, so the side stays set only while the scrape lasts.
+	void FixedUpdate () {Carside = null;}
 }
