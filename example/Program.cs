@@ -9,7 +9,7 @@ using UnityEngine;
 
 public static class Program
 {
-	public const string Usage = "usage: tap X Y | hold X Y N | swipe DX DY | wait N | screen   (X, Y: fractions of the screen from the top left; DX, DY: pixels, y up)";
+	public const string Usage = "usage: tap X Y | hold X Y N | swipe DX DY | wait N | screen   (X, Y: fractions of the screen from the top left; DX, DY: pixels, y up, from (0.5, 0.89))";
 	public static readonly string[] Endless = { "Level", "Level desert", "Level winter", "Level junk yard", "Level military base" };
 
 	/// <summary>The build list: 0 the menu, 1-20 the numbered levels, then the endless scenes.</summary>
@@ -49,7 +49,7 @@ public static class Program
 				case "hold" when w.Length == 4:
 					Hold(At(w[1], w[2]), Math.Max(2, int.Parse(w[3]))); return "";
 				case "swipe" when w.Length == 3:
-					var start = new Vector2(Screen.width / 2, Screen.height / 2);
+					var start = At("0.5", "0.89");
 					var d = new Vector2(F(w[1]), F(w[2]));
 					Host.Frame(1f / 60, new Touch(start, TouchPhase.Began));
 					Host.Frame(1f / 60, new Touch(start + d, TouchPhase.Moved, d));

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Collections.Generic;
+using System.Reflection;
 using UnityEngine;
 
 /// <summary>
@@ -10,6 +12,7 @@ using UnityEngine;
 public abstract class Play : IDisposable
 {
 	static bool registered;
+	static Dictionary<FieldInfo, object> firstStatics;
 	readonly string prefs = Path.Combine(Path.GetTempPath(), "prefs-" + Guid.NewGuid() + ".txt");
 
 	protected Play()
@@ -20,6 +23,11 @@ public abstract class Play : IDisposable
 		Host.Network = true;
 		Host.Language = SystemLanguage.English;
 		if (!registered) { Program.Register(); registered = true; }
+		// A test is a fresh start of the program: the scripts' statics go back to their first values.
+		var statics = typeof(MainMenu).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition)
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)).Where(f => !f.IsLiteral && !f.IsInitOnly);
+		firstStatics ??= statics.ToDictionary(f => f, f => f.GetValue(null) is Array a ? a.Clone() : f.GetValue(null));
+		foreach (var (f, v) in firstStatics) f.SetValue(null, v is Array a ? a.Clone() : v);
 	}
 
 	public void Dispose() { Host.Reset(); File.Delete(prefs); }
