@@ -289,7 +289,8 @@ static class LevelScene
 			var t = Device(n, 0).AddComponent<Turrel>();
 			t.Car = car.transform; t.Cam = cam; t.bullet = tb; t.bulletGold = tg;
 		}
-		// Side guns: one for the bearings ahead-left (-90..0), one for ahead-right (-180..-90).
+		// Side guns: one for the bearings ahead-left (-90..0), one for ahead-right (-180..-90); the
+		// loopholes, "two machine guns behind", for behind-left (0..90) and behind-right (90..180).
 		foreach (var n in new[] { "Doorguns", "loopholes" })
 		{
 			var d = Device(n, 0);
@@ -298,6 +299,7 @@ static class LevelScene
 				var t = S(n + (i == 0 ? "L" : "R"), d).AddComponent<TurretLimitedAngles>();
 				t.transform.localPosition = new Vector3(i == 0 ? -1.2f : 1.2f, 0, 0);
 				t.angleMin = i == 0 ? -90 : -180; t.angleMax = i == 0 ? 0 : -90;
+				if (n == "loopholes") { t.angleMin = i == 0 ? 0 : 90; t.angleMax = t.angleMin + 90; }
 				t.bullet = tb; t.kd = 0.2f; t.dist = 5;
 				t.spawner = O("spawner", t.gameObject).transform;
 				t.spawner.localPosition = new Vector3(1, 0, 0);
@@ -397,8 +399,9 @@ static class LevelScene
 		{
 			Gameplay(O("LevelGameplay"), 160);
 			// The boss comes into view after about 45 s and holds 2.7 ahead of the camera (EnemyDamage's
-			// Tank rule); the finish comes 45 s later.
-			Tank(S("Boss Tank"), 120, 50, tankShell, tankBull).transform.position = new Vector3(50, 0, 0);
+			// Tank rule); the finish comes 45 s later. It carries no money of its own (Boss pays 100), so
+			// it does not count toward the enemies' money that bonus 4's modes weigh.
+			Tank(S("Boss Tank"), 120, 0, tankShell, tankBull).transform.position = new Vector3(50, 0, 0);
 		}
 		else
 		{

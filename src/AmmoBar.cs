@@ -2,7 +2,8 @@ using UnityEngine;
 
 /// <summary>
 /// The ammo bar: its length follows the rounds left, at the 0.2 a round of CarShoot's backing bar;
-/// it flashes white while bonustime runs and shows dpm while a quick-fire ability is up.
+/// it flashes as HPBar's greentime does while bonustime runs and shows dpm while a quick-fire
+/// ability is up.
 /// </summary>
 public class AmmoBar : MonoBehaviour {
 
@@ -24,8 +25,8 @@ public class AmmoBar : MonoBehaviour {
 		Color temp = color;
 		if (bonustime>0) {
 			bonustime-=Time.deltaTime;
-			float f = Mathf.Clamp(bonustime,0,1);
-			temp.r+=(1-temp.r)*f; temp.g+=(1-temp.g)*f; temp.b+=(1-temp.b)*f;
+			// Shifted as HPBar's greentime shifts: a flash towards white did not show on a white bar.
+			temp.r=Mathf.Clamp(temp.r-bonustime,0,1); temp.g=Mathf.Clamp(temp.g+bonustime,0,1); temp.b=Mathf.Clamp(temp.b+0.5f*bonustime,0,1);
 		}
 		sprite.color = temp;
 		dpm.SetActive(IvolgaDpm);

@@ -492,6 +492,7 @@ public class EnemyDamage : MonoBehaviour {
 				Car.LevelStatus = 7;
 				PlayerPrefs.SetInt ("lev15", 1);
 				MainMenu.money +=30;
+				PlayerPrefs.SetInt ("money", MainMenu.money);
 			}
 		}
 		Destroy (gameObject);

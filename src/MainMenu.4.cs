@@ -737,7 +737,7 @@ public partial class MainMenu : MonoBehaviour {
 						PlayerPrefs.SetInt("colbuy",colbuy);
 						PlayerPrefs.SetInt("battery",battery);
 						PlayerPrefs.SetInt("batteryConsumption",
-						                   PlayerPrefs.GetInt("batteryConsumption")+1);
+						                   PlayerPrefs.GetInt("batteryConsumption")+500);
 					}
 					// The sound plays on every press, whether or not the purchase succeeded.
 					audio.PlayOneShot(bum, sound);

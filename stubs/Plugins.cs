@@ -100,18 +100,26 @@ namespace UnityEngine.Advertisements
 	public enum ShowResult { Failed, Skipped, Finished }
 	public class ShowOptions { public Action<ShowResult> resultCallback; }
 
-	/// <summary>Ad stand-in: once initialised an ad is ready while Host.AdsReady; showing one finishes it.</summary>
+	/// <summary>Ad stand-in: once initialised an ad is ready while Host.AdsReady and there is a network; showing one
+	/// finishes it, and its result comes at the next frame, after the ad has played.</summary>
 	public static class Advertisement
 	{
 		internal static bool initialized;
+		internal static readonly List<Action> results = new List<Action>();
 		public static bool isInitialized => initialized;
 		public static void Initialize(string gameId) => initialized = true;
 		public static void Initialize(string gameId, bool testMode) => initialized = true;
-		public static bool IsReady() => initialized && Host.AdsReady;
+		public static bool IsReady() => initialized && Host.AdsReady && Host.Network;
 		public static bool IsReady(string placement) => IsReady();
 		public static void Show() => Show(null, null);
 		public static void Show(string placement) => Show(placement, null);
-		public static void Show(string placement, ShowOptions options) => options?.resultCallback?.Invoke(IsReady() ? ShowResult.Finished : ShowResult.Failed);
+		public static void Show(string placement, ShowOptions options)
+		{
+			var r = IsReady() ? ShowResult.Finished : ShowResult.Failed;
+			if (r == ShowResult.Finished) Host.AdsShown++;
+			if (options?.resultCallback != null) results.Add(() => options.resultCallback(r));
+		}
+		internal static void Played() { var done = results.ToList(); results.Clear(); done.ForEach(a => a()); }
 	}
 }
 
@@ -180,7 +188,7 @@ namespace UnityEngine.Purchasing
 				listener.ProcessPurchase(new PurchaseEventArgs { purchasedProduct = p });
 			}
 		}
-		static bool paysNext;
+		internal static bool paysNext;
 		/// <summary>For tests only: the next purchase is paid.</summary>
 		public static void PayNextPurchase() => paysNext = true;
 
