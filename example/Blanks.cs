@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -32,5 +33,32 @@ public static class Blanks
 				}
 			}
 		foreach (var child in root.transform.Cast<Transform>().ToList()) Fill(child.gameObject);
+	}
+}
+
+/// <summary>What both scene builders make their objects with.</summary>
+public static class Parts
+{
+	/// <summary>The scene's top objects and templates, for Blanks.Fill.</summary>
+	public static List<GameObject> roots = new List<GameObject>();
+
+	/// <summary>Sets a field by name, as the editor sets serialized fields.</summary>
+	public static void F(object c, string f, object v) => c.GetType().GetField(f).SetValue(c, v);
+
+	/// <summary>A scene object, or a child placed in its parent's own frame.</summary>
+	public static GameObject O(string name, GameObject parent = null, bool on = true)
+	{
+		var g = new GameObject(name);
+		if (parent != null) g.transform.SetParent(parent.transform, false); else roots.Add(g);
+		if (!on) g.SetActive(false);
+		return g;
+	}
+
+	/// <summary>An object that shows a sprite named after it.</summary>
+	public static GameObject S(string name, GameObject parent = null, bool on = true)
+	{
+		var g = O(name, parent, on);
+		g.AddComponent<SpriteRenderer>().sprite = new Sprite { name = name };
+		return g;
 	}
 }

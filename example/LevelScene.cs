@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using static Parts;
 
 // The level scenes: 1-20 the numbered levels (the scripts decide by the index what differs), then
 // the endless scenes (index > 20). World units: the road runs along +x (up the portrait screen,
@@ -7,27 +8,6 @@ using UnityEngine;
 // y -2.25..2.25 around the camera at 0. The car stays at x -2.5; enemies come in at x 6.
 static class LevelScene
 {
-	static List<GameObject> roots;
-
-	static void F(object c, string f, object v) => c.GetType().GetField(f).SetValue(c, v);
-
-	// A scene object, or a child placed in its parent's own frame.
-	static GameObject O(string name, GameObject parent = null, bool on = true)
-	{
-		var g = new GameObject(name);
-		if (parent != null) g.transform.SetParent(parent.transform, false); else roots.Add(g);
-		if (!on) g.SetActive(false);
-		return g;
-	}
-
-	// An object that shows a sprite named after it.
-	static GameObject S(string name, GameObject parent = null, bool on = true)
-	{
-		var g = O(name, parent, on);
-		g.AddComponent<SpriteRenderer>().sprite = new Sprite { name = name };
-		return g;
-	}
-
 	// A template (prefab) that shows a sprite named after it.
 	static GameObject A(string name)
 	{

@@ -1,28 +1,10 @@
 using UnityEngine;
 using UnityEngine.UI;
+using static Parts;
 
 // Scene 0 "MainMenu": every object that MainMenu and the menu's small scripts reference.
 static class MenuScene
 {
-	// Sets a field by name, as the editor sets serialized fields.
-	static void F(object c, string f, object v) => c.GetType().GetField(f).SetValue(c, v);
-
-	static GameObject O(string name, GameObject parent = null, bool on = true)
-	{
-		var g = new GameObject(name);
-		if (parent != null) g.transform.SetParent(parent.transform);
-		if (!on) g.SetActive(false);
-		return g;
-	}
-
-	// An object that shows a sprite named after it.
-	static GameObject S(string name, GameObject parent = null, bool on = true)
-	{
-		var g = O(name, parent, on);
-		g.AddComponent<SpriteRenderer>().sprite = new Sprite { name = name };
-		return g;
-	}
-
 	static GameObject Txt(string name)
 	{
 		var g = O(name);
@@ -32,6 +14,7 @@ static class MenuScene
 
 	public static void Build()
 	{
+		roots = new System.Collections.Generic.List<GameObject>();
 		// MainMenu first, so its Start runs before the other scripts' Start.
 		var menu = O("MainMenu");
 		menu.AddComponent<AudioSource>();

@@ -8,11 +8,7 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public enum Space { World, Self }
-
 	[AttributeUsage(AttributeTargets.Field)] public class SerializeField : Attribute { }
-	[AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)] public class RequireComponent : Attribute { public RequireComponent(Type t) { } }
 
 	public class Object
 	{
@@ -32,7 +28,6 @@ namespace UnityEngine
 		public override int GetHashCode() => base.GetHashCode();
 		public override string ToString() => name;
 
-		public static T Instantiate<T>(T original) where T : Object => (T)Host.Clone(original, null, null);
 		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Host.Clone(original, position, rotation);
 		public static Object Instantiate(Object original) => Host.Clone(original, null, null);
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Host.Clone(original, position, rotation);
@@ -50,7 +45,6 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool selfActive = true, keep, asset;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 		public GameObject(string name)
@@ -89,7 +83,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : class => components.OfType<T>().FirstOrDefault(c => (c as Object) != null);
 		public Component GetComponent(Type t) => components.FirstOrDefault(t.IsInstanceOfType);
 		public T[] GetComponents<T>() where T : class => components.OfType<T>().ToArray();
-		public T GetComponentInChildren<T>() where T : class => GetComponent<T>() ?? transform.children.Select(c => c.gameObject.GetComponentInChildren<T>()).FirstOrDefault(c => c != null);
 
 		public static GameObject Find(string name)
 		{
@@ -105,8 +98,6 @@ namespace UnityEngine
 			}
 			return Host.Live().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
-		public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-		public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
 		public static GameObject[] FindGameObjectsWithTag(string tag) => Host.Live().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
 	}
 
@@ -119,7 +110,6 @@ namespace UnityEngine
 		public T GetComponent<T>() where T : class => gameObject.GetComponent<T>();
 		public Component GetComponent(Type t) => gameObject.GetComponent(t);
 		public T[] GetComponents<T>() where T : class => gameObject.GetComponents<T>();
-		public T GetComponentInChildren<T>() where T : class => gameObject.GetComponentInChildren<T>();
 		public bool CompareTag(string t) => gameObject.CompareTag(t);
 
 		/// <summary>The copy that Instantiate makes: the component's state, before references are pointed into the copy.</summary>
@@ -138,16 +128,12 @@ namespace UnityEngine
 				if (on == value) return;
 				on = value;
 				if (value && awoken && gameObject.activeInHierarchy) Host.Call(this, "OnEnable");
-				if (!value && awoken && gameObject.activeInHierarchy) Host.Call(this, "OnDisable");
 			}
 		}
-		public bool isActiveAndEnabled => on && gameObject.activeInHierarchy;
 	}
 
 	public class MonoBehaviour : Behaviour
 	{
-		public bool useGUILayout = true;
-		public void print(object message) => Debug.Log(message);
 
 		// A script's copy keeps what the engine would keep: its public and [SerializeField] fields.
 		internal override Component Copy()
@@ -160,7 +146,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public void Invoke(string method, float time) => Host.Later(this, method, time);
 	}
 
 	public class Transform : Component, IEnumerable
@@ -173,8 +158,6 @@ namespace UnityEngine
 
 		public Transform parent { get => parentT; set => SetParent(value); }
 		public Transform root => parentT == null ? this : parentT.root;
-		public int childCount => children.Count;
-		public Transform GetChild(int i) => children[i];
 		public IEnumerator GetEnumerator() => children.ToList().GetEnumerator();
 
 		public void SetParent(Transform p, bool worldPositionStays = true)
@@ -199,7 +182,6 @@ namespace UnityEngine
 			set => localRotation = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value;
 		}
 		public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-		public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 		public Vector3 up => rotation * Vector3.up;
 		public Vector3 right => rotation * Vector3.right;
 		public Vector3 forward => rotation * Vector3.forward;
@@ -212,14 +194,7 @@ namespace UnityEngine
 			return new Vector3(s.x == 0 ? 0 : v.x / s.x, s.y == 0 ? 0 : v.y / s.y, s.z == 0 ? 0 : v.z / s.z);
 		}
 
-		public void Translate(Vector3 t, Space relativeTo = Space.Self) => position += relativeTo == Space.Self ? rotation * t : t;
-		public void Translate(float x, float y, float z, Space relativeTo = Space.Self) => Translate(new Vector3(x, y, z), relativeTo);
-		public void Rotate(Vector3 euler, Space relativeTo = Space.Self)
-		{
-			var q = Quaternion.Euler(euler);
-			if (relativeTo == Space.Self) localRotation = localRotation * q; else rotation = q * rotation;
-		}
-		public void Rotate(float x, float y, float z, Space relativeTo = Space.Self) => Rotate(new Vector3(x, y, z), relativeTo);
+		public void Translate(Vector3 t) => position += rotation * t;
 
 		public Transform Find(string path)
 		{
@@ -231,7 +206,5 @@ namespace UnityEngine
 			}
 			return t;
 		}
-		public Transform FindChild(string path) => Find(path);
-		public bool IsChildOf(Transform p) => this == p || (parentT != null && parentT.IsChildOf(p));
 	}
 }

@@ -21,7 +21,6 @@ namespace UnityEngine
 		public static float fixedDeltaTime = 0.02f;
 		public static float time { get; internal set; }
 		public static float realtimeSinceStartup { get; internal set; }
-		public static int frameCount { get; internal set; }
 		/// <summary>Never below 0; 0 stops FixedUpdate and scaled time.</summary>
 		public static float timeScale { get => scale; set => scale = Math.Max(0, value); }
 	}
@@ -36,7 +35,6 @@ namespace UnityEngine
 		public static void LoadLevel(int index) => Host.RequestLoad(index);
 		public static void LoadLevel(string name) => Host.RequestLoad(name);
 		public static void OpenURL(string url) => Host.OpenedUrls.Add(url);
-		public static void Quit() { }
 	}
 
 	public static class Screen
@@ -47,13 +45,11 @@ namespace UnityEngine
 
 	public struct Touch
 	{
-		public int fingerId;
 		public Vector2 position;
 		public Vector2 deltaPosition;
 		public TouchPhase phase;
-		public int tapCount;
-		public Touch(Vector2 position, TouchPhase phase, Vector2 deltaPosition = default, int fingerId = 0)
-		{ this.position = position; this.phase = phase; this.deltaPosition = deltaPosition; this.fingerId = fingerId; tapCount = 1; }
+		public Touch(Vector2 position, TouchPhase phase, Vector2 deltaPosition = default)
+		{ this.position = position; this.phase = phase; this.deltaPosition = deltaPosition; }
 	}
 
 	public static class Input
@@ -98,12 +94,9 @@ namespace UnityEngine
 		static void Set(string key, object v) { Values[key] = v; dirty = true; }
 		public static void SetInt(string key, int v) => Set(key, v);
 		public static void SetFloat(string key, float v) => Set(key, v);
-		public static void SetString(string key, string v) => Set(key, v);
 		public static int GetInt(string key, int def = 0) => Values.TryGetValue(key, out var v) && v is int i ? i : def;
 		public static float GetFloat(string key, float def = 0) => Values.TryGetValue(key, out var v) && v is float f ? f : def;
-		public static string GetString(string key, string def = "") => Values.TryGetValue(key, out var v) && v is string s ? s : def;
 		public static bool HasKey(string key) => Values.ContainsKey(key);
-		public static void DeleteKey(string key) { Values.Remove(key); dirty = true; }
 		public static void DeleteAll() { Values.Clear(); dirty = true; }
 
 		public static void Save()
@@ -117,7 +110,6 @@ namespace UnityEngine
 	}
 
 	public class GUIStyle { }
-	public class GUIContent { public string text; public GUIContent(string text = "") { this.text = text; } }
 
 	/// <summary>Immediate-mode GUI: a button takes the touch that begins inside it this frame; the first one uses it up.</summary>
 	public static class GUI
@@ -127,9 +119,6 @@ namespace UnityEngine
 		public static bool Button(Rect r, string text, GUIStyle style) => Click(r);
 		public static bool Button(Rect r, Texture image) => Click(r);
 		public static bool Button(Rect r, Texture image, GUIStyle style) => Click(r);
-		public static bool Button(Rect r, GUIContent content, GUIStyle style) => Click(r);
-		public static void Label(Rect r, string text) { }
-		public static void Label(Rect r, string text, GUIStyle style) { }
 		public static void DrawTexture(Rect r, Texture image) { }
 
 		static bool Click(Rect r)
@@ -145,20 +134,16 @@ namespace UnityEngine
 	public class Texture : Object { }
 	public class Texture2D : Texture { }
 	public class Sprite : Object { }
-	public class Material : Object { public Color color = Color.white; }
 
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public int sortingOrder;
-		public Material material = new Material();
 	}
 
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
 		public Color color = Color.white;
-		public bool flipX, flipY;
 	}
 
 	public class TrailRenderer : Renderer { public float widthMultiplier = 1; public float time = 1; }
@@ -167,51 +152,41 @@ namespace UnityEngine
 	{
 		public bool isPlaying { get; private set; }
 		public void Play() => isPlaying = true;
-		public void Stop() => isPlaying = false;
 	}
 
 	public class Camera : Behaviour
 	{
 		public float orthographicSize = 5;
-		public Color backgroundColor;
-		public static Camera main => GameObject.FindGameObjectsWithTag("MainCamera").Select(g => g.GetComponent<Camera>()).FirstOrDefault(c => c != null);
 	}
 
 	public class AudioClip : Object { public float length = 1; }
-	public class AudioListener : Behaviour { public static float volume = 1; public static bool pause; }
 
 	/// <summary>Audio without a device: a clip counts as playing until its length has passed in real time.</summary>
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1, pitch = 1;
-		public bool loop, mute, playOnAwake;
 		float endsAt = -1;
-		public bool isPlaying => clip != null && (loop ? endsAt >= 0 : Time.realtimeSinceStartup < endsAt);
+		public bool isPlaying => clip != null && Time.realtimeSinceStartup < endsAt;
 		public float time;
 		public void Play() { if (clip != null) endsAt = Time.realtimeSinceStartup + clip.length; }
-		public void Stop() => endsAt = -1;
-		public void Pause() => endsAt = -1;
 		public void PlayOneShot(AudioClip c) { }
 		public void PlayOneShot(AudioClip c, float volumeScale) { }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position) { }
 		public static void PlayClipAtPoint(AudioClip c, Vector3 position, float volume) { }
 	}
 
-	public class AudioLowPassFilter : Behaviour { public float cutoffFrequency = 5000; public float lowpassResonanceQ = 1; }
-	public class AudioHighPassFilter : Behaviour { public float cutoffFrequency = 5000; public float highpassResonanceQ = 1; }
+
+	public class AudioLowPassFilter : Behaviour { public float cutoffFrequency = 5000; }
+	public class AudioHighPassFilter : Behaviour { public float cutoffFrequency = 5000; }
 
 	/// <summary>A download of the given address; there is no network here, so it ends at once with an error.</summary>
 	public class WWW : IDisposable
 	{
 		public string url;
 		public WWW(string url) { this.url = url; }
-		public bool isDone => true;
 		public string error => "no network in the stand-in engine";
 		public string text => "";
-		public AudioClip GetAudioClip(bool threeD) => null;
-		public AudioClip GetAudioClip(bool threeD, bool stream) => null;
-		public AudioClip audioClip => null;
 		public void Dispose() { }
 	}
 }

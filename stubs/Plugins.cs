@@ -1,7 +1,7 @@
 // Stand-ins for the plug-ins and services that cannot run here: Unity Ads (ad stand-in),
 // Unity IAP (billing stand-in: every purchase is answered unpaid unless a test's own call makes
 // the store pay), Google Play Games and Social (sign-in stand-in), the Play services Status type,
-// UI.Text, SceneManager and the Networking namespace.
+// UI.Text, and the SceneManagement and Networking namespaces.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,43 +16,27 @@ namespace UnityEngine.UI
 	}
 }
 
-namespace UnityEngine.SceneManagement
-{
-	public struct Scene { public string name; public int buildIndex; }
-	public static class SceneManager
-	{
-		public static void LoadScene(int index) => Application.LoadLevel(index);
-		public static void LoadScene(string name) => Application.LoadLevel(name);
-		public static Scene GetActiveScene() => new Scene { name = Application.loadedLevelName, buildIndex = Application.loadedLevel };
-	}
-}
-
+namespace UnityEngine.SceneManagement { internal static class Marker { } }
 namespace UnityEngine.Networking { internal static class Marker { } }
 namespace UnityEngine.SocialPlatforms.GameCenter { internal static class Marker { } }
 
-namespace UnityEngine.SocialPlatforms
-{
-	public interface ILocalUser { void Authenticate(Action<bool> callback); bool authenticated { get; } }
-	public interface ISocialPlatform { ILocalUser localUser { get; } }
-}
 
 namespace UnityEngine
 {
 	/// <summary>Sign-in stand-in: signs in while the machine has a network; records what is reported.</summary>
 	public static class Social
 	{
-		class LocalUser : SocialPlatforms.ILocalUser
+		public class LocalUser
 		{
-			public bool authenticated { get; set; }
+			public bool authenticated { get; internal set; }
 			public void Authenticate(Action<bool> callback) { authenticated = Host.Network; callback(authenticated); }
 		}
 		static readonly LocalUser user = new LocalUser();
-		public static SocialPlatforms.ILocalUser localUser => user;
+		public static LocalUser localUser => user;
 		internal static void SignOut() => user.authenticated = false;
 		public static void ReportProgress(string id, double progress, Action<bool> callback) { Host.Reported.Add("progress " + id + " " + progress); callback?.Invoke(user.authenticated); }
 		public static void ReportScore(long score, string board, Action<bool> callback) { Host.Reported.Add("score " + board + " " + score); callback?.Invoke(user.authenticated); }
 		public static void ShowAchievementsUI() { }
-		public static void ShowLeaderboardUI() { }
 	}
 }
 
@@ -60,12 +44,10 @@ namespace GooglePlayGames.BasicApi
 {
 	public class PlayGamesClientConfiguration
 	{
-		public bool savedGames;
 		public class Builder
 		{
-			readonly PlayGamesClientConfiguration c = new PlayGamesClientConfiguration();
-			public Builder EnableSavedGames() { c.savedGames = true; return this; }
-			public PlayGamesClientConfiguration Build() => c;
+			public Builder EnableSavedGames() => this;
+			public PlayGamesClientConfiguration Build() => new PlayGamesClientConfiguration();
 		}
 	}
 }
@@ -73,14 +55,11 @@ namespace GooglePlayGames.BasicApi
 namespace GooglePlayGames
 {
 	/// <summary>Sign-in stand-in for the Play Games platform: Social is the platform once activated.</summary>
-	public class PlayGamesPlatform : UnityEngine.SocialPlatforms.ISocialPlatform
+	public class PlayGamesPlatform
 	{
 		public static PlayGamesPlatform Instance { get; } = new PlayGamesPlatform();
-		public static BasicApi.PlayGamesClientConfiguration configuration;
-		public static bool activated;
-		public static void InitializeInstance(BasicApi.PlayGamesClientConfiguration config) => configuration = config;
-		public static PlayGamesPlatform Activate() { activated = true; return Instance; }
-		public UnityEngine.SocialPlatforms.ILocalUser localUser => UnityEngine.Social.localUser;
+		public static void InitializeInstance(BasicApi.PlayGamesClientConfiguration config) { }
+		public static PlayGamesPlatform Activate() => Instance;
 		public void SignOut() => UnityEngine.Social.SignOut();
 	}
 }
@@ -88,11 +67,7 @@ namespace GooglePlayGames
 namespace Com.Google.Android.Gms.Common.Api
 {
 	/// <summary>Stand-in for the Play services result status.</summary>
-	public class Status
-	{
-		public int statusCode;
-		public bool isSuccess() => statusCode == 0;
-	}
+	public class Status { }
 }
 
 namespace UnityEngine.Advertisements
@@ -106,13 +81,10 @@ namespace UnityEngine.Advertisements
 	{
 		internal static bool initialized;
 		internal static readonly List<Action> results = new List<Action>();
-		public static bool isInitialized => initialized;
 		public static void Initialize(string gameId) => initialized = true;
-		public static void Initialize(string gameId, bool testMode) => initialized = true;
 		public static bool IsReady() => initialized && Host.AdsReady && Host.Network;
 		public static bool IsReady(string placement) => IsReady();
 		public static void Show() => Show(null, null);
-		public static void Show(string placement) => Show(placement, null);
 		public static void Show(string placement, ShowOptions options)
 		{
 			var r = IsReady() ? ShowResult.Finished : ShowResult.Failed;
@@ -131,32 +103,18 @@ namespace UnityEngine.Purchasing
 	public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
 
 	public class ProductDefinition { public string id; public ProductType type; }
-	public class Product
-	{
-		public ProductDefinition definition;
-		public bool availableToPurchase = true;
-	}
+	public class Product { public ProductDefinition definition; }
 	public class PurchaseEventArgs { public Product purchasedProduct; }
 
 	public interface IExtensionProvider { }
 	public interface IPurchasingModule { }
-	public interface IStoreController
-	{
-		void InitiatePurchase(string productId);
-		ProductCollection products { get; }
-	}
+	public interface IStoreController { void InitiatePurchase(string productId); }
 	public interface IStoreListener
 	{
 		void OnInitialized(IStoreController controller, IExtensionProvider extensions);
 		void OnInitializeFailed(InitializationFailureReason error);
 		PurchaseProcessingResult ProcessPurchase(PurchaseEventArgs e);
 		void OnPurchaseFailed(Product product, PurchaseFailureReason reason);
-	}
-
-	public class ProductCollection
-	{
-		internal readonly List<Product> all = new List<Product>();
-		public Product WithID(string id) => all.FirstOrDefault(p => p.definition.id == id);
 	}
 
 	public class StandardPurchasingModule : IPurchasingModule
@@ -178,11 +136,11 @@ namespace UnityEngine.Purchasing
 		class Store : IStoreController, IExtensionProvider
 		{
 			public IStoreListener listener;
-			public ProductCollection products { get; } = new ProductCollection();
+			public readonly List<Product> products = new List<Product>();
 			public void InitiatePurchase(string productId)
 			{
-				var p = products.WithID(productId);
-				if (p == null) { listener.OnPurchaseFailed(new Product { definition = new ProductDefinition { id = productId }, availableToPurchase = false }, PurchaseFailureReason.Unknown); return; }
+				var p = products.FirstOrDefault(x => x.definition.id == productId);
+				if (p == null) { listener.OnPurchaseFailed(new Product { definition = new ProductDefinition { id = productId } }, PurchaseFailureReason.Unknown); return; }
 				if (!paysNext) { listener.OnPurchaseFailed(p, PurchaseFailureReason.PaymentDeclined); return; }
 				paysNext = false;
 				listener.ProcessPurchase(new PurchaseEventArgs { purchasedProduct = p });
@@ -195,7 +153,7 @@ namespace UnityEngine.Purchasing
 		public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
 		{
 			var store = new Store { listener = listener };
-			foreach (var d in builder.products) store.products.all.Add(new Product { definition = d });
+			foreach (var d in builder.products) store.products.Add(new Product { definition = d });
 			listener.OnInitialized(store, store);
 		}
 	}
