@@ -140,7 +140,7 @@ namespace UnityEngine
 		{
 			var c = (MonoBehaviour)Activator.CreateInstance(GetType(), true);
 			foreach (var f in Host.Fields(GetType()))
-				if (f.IsPublic ? !f.IsNotSerialized : f.IsDefined(typeof(SerializeField)))
+				if (f.IsPublic ? !f.IsDefined(typeof(NonSerializedAttribute)) : f.IsDefined(typeof(SerializeField)))
 					f.SetValue(c, f.GetValue(this));
 			c.enabled = enabled;
 			return c;
