@@ -25,7 +25,7 @@ public class AmmoBar : MonoBehaviour {
 		Color temp = color;
 		if (bonustime>0) {
 			bonustime-=Time.deltaTime;
-			// Shifted as HPBar's greentime shifts: a flash towards white did not show on a white bar.
+			// The flash shifts the colour as HPBar's greentime does.
 			temp.r=Mathf.Clamp(temp.r-bonustime,0,1); temp.g=Mathf.Clamp(temp.g+bonustime,0,1); temp.b=Mathf.Clamp(temp.b+0.5f*bonustime,0,1);
 		}
 		sprite.color = temp;
