@@ -17,7 +17,7 @@ public static class Program
 	{
 		Host.AddScene(0, "MainMenu", MenuScene.Build);
 		for (int i = 1; i <= 20; i++) { int n = i; Host.AddScene(n, "Level " + n, () => LevelScene.Build(n, "Level " + n)); }
-		for (int i = 0; i < Endless.Length; i++) { string name = Endless[i]; Host.AddScene(21 + i, name, () => LevelScene.Build(Host.SceneIndex(name), name)); }
+		for (int i = 0; i < Endless.Length; i++) { int n = 21 + i; string name = Endless[i]; Host.AddScene(n, name, () => LevelScene.Build(n, name)); }
 	}
 
 	public static void Main()
