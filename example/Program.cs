@@ -73,10 +73,14 @@ public static class Program
 			Host.Frame(1f / 60, new Touch(p, i == 0 ? TouchPhase.Began : i == frames - 1 ? TouchPhase.Ended : TouchPhase.Stationary));
 	}
 
-	/// <summary>The scene's name and each active object that shows something: its Text, or its sprite's name.</summary>
+	static string Place(float v) => (MathF.Round(v, 2) + 0f).ToString(CultureInfo.InvariantCulture);
+
+	/// <summary>The scene's name, where the main camera stands, and each active object that shows something: its Text, or its sprite's name.</summary>
 	public static string Show()
 	{
 		var sb = new StringBuilder("[" + Application.loadedLevelName + "]\n");
+		var cam = Host.Objects.FirstOrDefault(g => g.name == "Main Camera")?.transform.position;
+		if (cam is Vector3 c) sb.Append("camera: " + Place(c.x) + ", " + Place(c.y) + "\n");
 		foreach (var g in Host.Objects.Where(g => g.activeInHierarchy))
 		{
 			var text = g.GetComponent<UnityEngine.UI.Text>();

@@ -69,7 +69,7 @@ namespace UnityEngine
 	/// <summary>Saved values, kept in a plain file (Host.PrefsPath) so that progress survives a restart.</summary>
 	public static class PlayerPrefs
 	{
-		internal static string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "cargame", "prefs.txt");
+		internal static string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.DoNotVerify), "cargame", "prefs.txt");
 		internal static bool loaded, dirty;
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
 

@@ -115,6 +115,7 @@ public class MenuTests : Play
 		Assert.True(Find("Panel").transform.localScale.x < 12 && Shown("openP") && !Shown("closeP"));
 		Type("tap 0.75 0.95", "wait 20");
 		Assert.Equal((0f, -4.23f), Cam);
+		Assert.StartsWith("[MainMenu]\ncamera: 0, -4.23\n", Type("screen"));
 	}
 
 	// Job 3: language, music, sound, control layout and crash screen are saved and read back at the next start.
