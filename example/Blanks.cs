@@ -54,6 +54,38 @@ public static class Parts
 		return g;
 	}
 
+	/// <summary>The scene's main camera, 10 back from the world.</summary>
+	public static GameObject MainCamera()
+	{
+		var cam = O("Main Camera");
+		cam.tag = "MainCamera";
+		cam.AddComponent<Camera>();
+		cam.transform.position = new Vector3(0, 0, -10);
+		return cam;
+	}
+
+	// Digit sprites "0".."9"; an unused place (n10) shows nothing.
+	static readonly Sprite[] digit = Enumerable.Range(0, 10).Select(i => new Sprite { name = i.ToString() }).Append(null).ToArray();
+
+	/// <summary>A digit read-out (a1, Price): its sprites, and five places named after it, [1]..[5].</summary>
+	public static void Digits(Component c)
+	{
+		for (int i = 0; i < 11; i++) F(c, "n" + i, digit[i]);
+		for (int i = 1; i <= 5; i++) F(c, "nom" + i, O(c.name + "[" + i + "]", c.gameObject).AddComponent<SpriteRenderer>());
+	}
+
+	/// <summary>mus with its three tracks, each off until mus plays it.</summary>
+	public static void Music()
+	{
+		var mu = O("mus").AddComponent<mus>();
+		for (int i = 1; i <= 3; i++)
+		{
+			var m = O("music" + i, mu.gameObject, false);
+			F(mu, "music" + i, m);
+			F(mu, "mus" + i, m.AddComponent<AudioSource>());
+		}
+	}
+
 	/// <summary>An object that shows a sprite named after it.</summary>
 	public static GameObject S(string name, GameObject parent = null, bool on = true)
 	{

@@ -119,10 +119,8 @@ static class LevelScene
 		roots = new List<GameObject>();
 		bool endless = index > 20;
 
-		var cam = O("Main Camera");
-		cam.tag = "MainCamera";
-		cam.AddComponent<Camera>().orthographicSize = 4;
-		cam.transform.position = new Vector3(0, 0, -10);
+		var cam = MainCamera();
+		cam.GetComponent<Camera>().orthographicSize = 4;
 		cam.transform.rotation = Quaternion.Euler(0, 0, -90);
 		O("Camera", cam).AddComponent<Camera>();
 		var fon = S(name == "Level" || !endless ? "road" : name.Substring(6), cam);
@@ -351,13 +349,7 @@ static class LevelScene
 		O("Slowmo").AddComponent<Slowmo>();
 		O("Results").AddComponent<Results>();
 		O("AD").AddComponent<AD>();
-		var mu = O("mus").AddComponent<mus>();
-		for (int i = 1; i <= 3; i++)
-		{
-			var m = O("music" + i, mu.gameObject, false);
-			F(mu, "music" + i, m);
-			F(mu, "mus" + i, m.AddComponent<AudioSource>());
-		}
+		Music();
 
 		// Pickups, named as CarBonus reads them.
 		var pickups = new GameObject[10];
@@ -431,17 +423,14 @@ static class LevelScene
 
 		foreach (var r in roots) Blanks.Fill(r);
 
-		// Digit read-outs (a1): sprites "0".."9"; an unused place (n10) shows nothing.
-		var dig = new Sprite[11];
-		for (int i = 0; i < 10; i++) dig[i] = new Sprite { name = i.ToString() };
+		// Digit read-outs (a1).
 		foreach (var (n, flag, parent) in new[] { ("money", "mon", ui), ("hpCount", "HP", ui), ("ammoCount", "bullet", ui),
 			("bonus4", "bon4", ui), ("bonus5", "bon5", ui), ("levExp", "levExp", end), ("levMon", "levMon", end) })
 		{
 			var a = O(n, parent).AddComponent<a1>();
 			a.mon = false;
 			F(a, flag, true);
-			for (int i = 0; i < 11; i++) F(a, "n" + i, dig[i]);
-			for (int i = 1; i <= 5; i++) F(a, "nom" + i, O(n + "[" + i + "]", a.gameObject).AddComponent<SpriteRenderer>());
+			Digits(a);
 			if (n.StartsWith("bonus")) F(S(n + "fon", a.gameObject).AddComponent<plasticfon>(), flag, true);
 		}
 	}

@@ -20,11 +20,7 @@ static class MenuScene
 		menu.AddComponent<AudioSource>();
 		var mm = menu.AddComponent<MainMenu>();
 
-		var cam = O("Main Camera");
-		cam.tag = "MainCamera";
-		cam.AddComponent<Camera>();
-		cam.transform.position = new Vector3(0, 0, -10);
-		mm.Cam = cam;
+		mm.Cam = MainCamera();
 
 		mm.TextOpicanie = Txt("TextOpicanie");
 		mm.TextName = Txt("TextName");
@@ -75,22 +71,14 @@ static class MenuScene
 		rm.e = S("langEng", rm.gameObject);
 		rm.r = S("langRus", rm.gameObject, false);
 
-		// Digit counters: sprites "0".."9"; an unused place (n10) shows nothing.
-		var dig = new Sprite[11];
-		for (int i = 0; i < 10; i++) dig[i] = new Sprite { name = i.ToString() };
-		System.Action<Component> digits = c =>
-		{
-			for (int i = 0; i < 11; i++) F(c, "n" + i, dig[i]);
-			for (int i = 1; i <= 5; i++)
-				F(c, "nom" + i, O(c.name + "[" + i + "]", c.gameObject).AddComponent<SpriteRenderer>());
-		};
+		// Digit counters.
 		foreach (var (n, flag) in new[] { ("price", "mon"), ("priceExp", "exp"), ("bonusPrice", "bonus") })
 		{
 			var p = O(n).AddComponent<Price>();
 			p.mon = false;
 			F(p, flag, true);
 			p.BuyPaint = mm.BuyPaint;
-			digits(p);
+			Digits(p);
 		}
 		foreach (var (n, flag) in new[] { ("money", "mon"), ("battery", "bat"), ("petrol", "pet"), ("curPetrol", "curpet"), ("exp", "exp"),
 			("bonus1", "bon1"), ("bonus2", "bon2"), ("bonus3", "bon3"), ("bonus4", "bon4"), ("bonus5", "bon5"), ("bonus6", "bon6"),
@@ -100,7 +88,7 @@ static class MenuScene
 			var a = O(n).AddComponent<a1>();
 			a.mon = false;
 			F(a, flag, true);
-			digits(a);
+			Digits(a);
 		}
 		for (int i = 1; i <= 5; i++) F(S("tthBar" + i).AddComponent<tthBar>(), "curStat" + i, true);
 		S("petrolIcon").AddComponent<petrol>();
@@ -149,13 +137,7 @@ static class MenuScene
 		tms.M2 = new AudioClip { name = "M2", length = 150 };
 		tms.M3 = new AudioClip { name = "M3", length = 180 };
 
-		var mu = O("mus").AddComponent<mus>();
-		for (int i = 1; i <= 3; i++)
-		{
-			var m = O("music" + i, mu.gameObject, false);
-			F(mu, "music" + i, m);
-			F(mu, "mus" + i, m.AddComponent<AudioSource>());
-		}
+		Music();
 
 		O("Purchaser").AddComponent<Purchaser>();
 		O("AD").AddComponent<AD>();

@@ -79,7 +79,7 @@ public static class Program
 	public static string Show()
 	{
 		var sb = new StringBuilder("[" + Application.loadedLevelName + "]\n");
-		var cam = Host.Objects.FirstOrDefault(g => g.name == "Main Camera")?.transform.position;
+		var cam = GameObject.Find("Main Camera")?.transform.position;
 		if (cam is Vector3 c) sb.Append("camera: " + Place(c.x) + ", " + Place(c.y) + "\n");
 		foreach (var g in Host.Objects.Where(g => g.activeInHierarchy))
 		{
