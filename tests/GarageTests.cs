@@ -8,12 +8,9 @@ public class GarageTests : Play
 {
 	const string Garage = "tap 0.75 0.95", Paints = "tap 0.75 0.15", Stats = "tap 0.625 0.15", Bar = "tap 0.5 0.846";
 
-	static bool Shown(string name) => Host.Objects.Any(g => g.name == name && g.activeInHierarchy);
-	static string Digits(string counter) => string.Concat(Enumerable.Range(1, 5).Select(i => Find(counter + "[" + i + "]").GetComponent<SpriteRenderer>().sprite?.name));
 	static MainMenu Menu => Find("MainMenu").GetComponent<MainMenu>();
 	static string Car(int car) => "tap 0.25 " + new[] { 1, 2, 3, 4, 5, 7, 8, 13 }.ToList().IndexOf(car) switch
 	{ 0 => "0.203", 1 => "0.289", 2 => "0.374", 3 => "0.460", 4 => "0.546", 5 => "0.632", 6 => "0.717", _ => "0.803" };
-	static string Level(int n) => FormattableString.Invariant($"tap {0.1 + 0.2 * ((n - 1) % 5)} {0.25 + 0.1 * ((n - 1) / 5)}");
 
 	static void Start(params (string key, int value)[] saved)
 	{
@@ -236,7 +233,7 @@ public class GarageTests : Play
 	public void StartingALevelTakesFuel(int unlocked, int tapped, string scene)
 	{
 		Start(("levlok", unlocked));
-		Type(Garage, Garage, "wait 2", Level(1), Level(tapped), "wait 2", Garage);
+		Type(Garage, Garage, "wait 2", LevelTap(1), LevelTap(tapped), "wait 2", Garage);
 		Assert.Equal(scene, Application.loadedLevelName);
 		Assert.Equal(300 - 36, PlayerPrefs.GetInt("petrol"));
 	}
@@ -251,7 +248,7 @@ public class GarageTests : Play
 	public void GoalLevelLendsItsCar(int level, string goal, int done, int car)
 	{
 		Start(("levlok", 20), (goal, done));
-		Type(Garage, Garage, "wait 2", Level(level), "wait 2", Garage);
+		Type(Garage, Garage, "wait 2", LevelTap(level), "wait 2", Garage);
 		Assert.Equal("Level " + level, Application.loadedLevelName);
 		Assert.Equal((car, car == 1 ? 0 : 1, 300), (PlayerPrefs.GetInt("car", 1), PlayerPrefs.GetInt("last"), PlayerPrefs.GetInt("petrol")));
 		Assert.Equal("car" + car, Find("Car").GetComponent<SpriteRenderer>().sprite.name);

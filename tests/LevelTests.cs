@@ -28,16 +28,8 @@ public class LevelTests : Play
 	static GameObject Put(GameObject template, float x, float y) =>
 		Object.Instantiate(template, new Vector3(x, y, 0), Quaternion.Inverse(template.transform.rotation));
 
-	static bool Shown(string name) => Host.Objects.Any(g => g.name == name && g.activeInHierarchy);
 	static int Count(string name) => Host.Objects.Count(g => g.name == name);
 	static float Length(string name) => Find(name).transform.localScale.x;
-
-	// Frames run until the condition holds, at most max; returns whether it held.
-	static bool Until(System.Func<bool> done, int max)
-	{
-		for (int i = 0; i < max; i++) { if (done()) return true; Host.Frame(); }
-		return done();
-	}
 
 	// Issue 5: steering moves the car, by the control layout; the road's edge stops it.
 	[Theory]

@@ -9,8 +9,6 @@ public class MenuTests : Play
 {
 	const string Shop = "tap 0.5 0.06", BuyFuel = "tap 0.5 0.25", AdBattery = "tap 0.5 0.41", Pack100 = "tap 0.5 0.56", SignInOut = "tap 0.42 0.125";
 
-	static bool Shown(string name) => Host.Objects.Any(g => g.name == name && g.activeInHierarchy);
-	static string Digits(string counter) => string.Concat(Enumerable.Range(1, 5).Select(i => Find(counter + "[" + i + "]").GetComponent<SpriteRenderer>().sprite?.name));
 	static string Said => Find("TextOpicanie").GetComponent<Text>().text;
 	static (float, float) Cam => (MathF.Round(Find("Main Camera").transform.position.x, 2), MathF.Round(Find("Main Camera").transform.position.y, 2));
 

@@ -36,4 +36,18 @@ public abstract class Play : IDisposable
 	protected static string Type(params string[] lines) => string.Concat(lines.Select(Program.Run));
 
 	protected static GameObject Find(string name) => Host.Objects.FirstOrDefault(g => g.name == name);
+	protected static bool Shown(string name) => Host.Objects.Any(g => g.name == name && g.activeInHierarchy);
+
+	/// <summary>The digits a read-out (a1, Price) shows.</summary>
+	protected static string Digits(string counter) => string.Concat(Enumerable.Range(1, 5).Select(i => Find(counter + "[" + i + "]").GetComponent<SpriteRenderer>().sprite?.name));
+
+	/// <summary>The tap that picks level n on the level map.</summary>
+	protected static string LevelTap(int n) => FormattableString.Invariant($"tap {0.1 + 0.2 * ((n - 1) % 5)} {0.25 + 0.1 * ((n - 1) / 5)}");
+
+	/// <summary>Frames run until the condition holds, at most max; returns whether it held.</summary>
+	protected static bool Until(Func<bool> done, int max)
+	{
+		for (int i = 0; i < max; i++) { if (done()) return true; Host.Frame(); }
+		return done();
+	}
 }

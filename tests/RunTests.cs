@@ -8,7 +8,7 @@ public class RunTests : Play
 	const string ToLevelMap = "tap 0.75 0.95|wait 30|tap 0.75 0.95|wait 30";
 
 	// Menu -> level map -> level n -> start.
-	static void PlayLevel(int n) => Type((ToLevelMap + $"|tap {0.1 + 0.2 * ((n - 1) % 5):0.0##} {0.25 + 0.1 * ((n - 1) / 5):0.0##}|wait 5|tap 0.75 0.95|wait 2").Split('|'));
+	static void PlayLevel(int n) => Type((ToLevelMap + "|" + LevelTap(n) + "|wait 5|tap 0.75 0.95|wait 2").Split('|'));
 
 	static Transform Car_ => Find("Car").transform;
 
@@ -21,11 +21,6 @@ public class RunTests : Play
 	}
 
 	static LevelGameplay Gameplay => Host.Objects.Select(g => g.GetComponent<LevelGameplay>()).First(l => l != null);
-
-	// The digits an a1 read-out shows.
-	static string Digits(string name) => string.Concat(Enumerable.Range(1, 5).Select(i => Find(name + "[" + i + "]").GetComponent<SpriteRenderer>().sprite?.name));
-
-	static void FramesWhile(System.Func<bool> go, int max = 400) { for (int i = 0; i < max && go(); i++) Host.Frame(); }
 
 	// Job 19, issue 5: a destroyed car slows time, the end menu shows after 2 s of real time, and
 	// its buttons restart the level or go back to the menu.
@@ -44,7 +39,7 @@ public class RunTests : Play
 		Type("wait 100");
 		Assert.True(Find("EndMenu").activeSelf);
 		Type("tap " + x + " 0.5");
-		FramesWhile(() => Car.LevelStatus >= 5);
+		Until(() => Car.LevelStatus < 5, 400);
 		Assert.Equal(scene, Application.loadedLevelName);
 		Assert.Equal(1f, Time.timeScale);
 		if (scene != "MainMenu") { Assert.Equal(1, Car.LevelStatus); Assert.Equal(100f, Car.currentHP); Assert.False(Find("EndMenu").activeSelf); }
@@ -85,7 +80,7 @@ public class RunTests : Play
 		boss.transform.position = Car_.position + new Vector3(1.5f, 0, 0);
 		Type("wait 2");
 		Assert.True(Find("BossBar").transform.localScale.x < 1);
-		FramesWhile(() => Application.loadedLevel == 3);
+		Until(() => Application.loadedLevel != 3, 400);
 		Assert.Equal("MainMenu", Application.loadedLevelName);
 		Assert.Equal(7 + paid, PlayerPrefs.GetInt("money"));
 		Assert.Equal(unlocked, PlayerPrefs.GetInt("levlok"));
@@ -112,7 +107,7 @@ public class RunTests : Play
 		Type("wait 125");
 		Assert.Equal("32", Digits("levMon"));
 		Type("tap 0.648 0.5");
-		FramesWhile(() => Application.loadedLevel == 15);
+		Until(() => Application.loadedLevel != 15, 400);
 		Assert.Equal(42, MainMenu.money);
 	}
 
@@ -155,7 +150,7 @@ public class RunTests : Play
 		var tank = Find("Tank");
 		tank.GetComponent<EnemyDamage>().HP = 1;
 		tank.transform.position = Car_.position + new Vector3(1.5f, 0, 0);
-		FramesWhile(() => Car.LevelStatus == 1);
+		Until(() => Car.LevelStatus != 1, 400);
 		Assert.Equal(9, Car.LevelStatus);
 		Assert.Equal(battery + 5, PlayerPrefs.GetInt("battery"));
 		Type("wait 130");
