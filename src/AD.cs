@@ -12,8 +12,11 @@ public class AD : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Checked every frame, so an ad is shown each time one becomes ready.
-		if (Advertisement.IsReady())
+		// Checked every frame until an ad is ready; one is shown, then this stops, so the scene
+		// shows no more than one.
+		if (Advertisement.IsReady()) {
 			Advertisement.Show();
+			enabled = false;
+		}
 	}
 }

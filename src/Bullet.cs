@@ -12,8 +12,8 @@ public class Bullet : MonoBehaviour
 	{
 		if (angle90)
 		{
-			// EulerAngles takes radians and is fed quaternion components, not angles.
-			transform.rotation = Quaternion.EulerAngles(transform.rotation.x,transform.rotation.y,transform.rotation.z-22.5f);
+			// Turns the bullet 22.5 degrees clockwise from the heading it was spawned with.
+			transform.rotation = Quaternion.Euler(transform.eulerAngles.x,transform.eulerAngles.y,transform.eulerAngles.z-22.5f);
 		}
 		Destroy(this.gameObject,lifetime);
 	}

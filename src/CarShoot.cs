@@ -147,8 +147,8 @@ public class CarShoot : MonoBehaviour {
 		// for five rounds, so with 4 left it stops firing for good.
 		if(currentKD<=0 && currentBK>=zalp){
 			// Saves the gold-ammo count as it will be after this volley. This happens before the
-			// branch below picks the shot type.
-			if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){
+			// branch below picks the shot type, where rockets come first and spend no gold.
+			if(Car.Rocketsbonus<=0 && MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){
 				PlayerPrefs.SetInt("bonus4", MainMenu.bonus4-zalp);
 			}
 			if(CarSelect.carnumber==1){ // RODENT

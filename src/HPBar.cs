@@ -143,10 +143,10 @@ public class HPBar : MonoBehaviour {
 			if (meleeRegentimer>0) {
 				meleeRegentimer-=Time.deltaTime;
 				}
-			// Drains one point every 0.5 s. The last single point is never applied because the
-			// test is >1.
-			if ((meleeRegentimer<=0) & (Car.meleeRegen>1)) {
-				Car.currentHP++;Car.meleeRegen-=1; meleeRegentimer+=0.5f;
+			// Drains one point every 0.5 s; the last step gives what is left, even under a point.
+			if ((meleeRegentimer<=0) & (Car.meleeRegen>0)) {
+				float point=Mathf.Min(Car.meleeRegen,1);
+				Car.currentHP+=point;Car.meleeRegen-=point; meleeRegentimer+=0.5f;
 					}
 				}
 

@@ -25,8 +25,10 @@ public partial class MainMenu : MonoBehaviour {
 			// One fuel unit is earned per elapsed minute. The delta is split into day, hour and
 			// minute fields, and each field may come out negative. Example: saved as day 100 at
 			// 23:59, read on day 101 at 00:01. That gives days=1, hours=-23, minutes=-58, so
-			// 1440-1380-58 = 2 units.
+			// 1440-1380-58 = 2 units. A save from an earlier year adds the days between the two
+			// years' first of January (a save without its year counts as this year's).
 			int days = System.DateTime.Now.DayOfYear - PlayerPrefs.GetInt("LastTimeDay");
+			days += (new System.DateTime(System.DateTime.Now.Year,1,1) - new System.DateTime(PlayerPrefs.GetInt("LastTimeYear",System.DateTime.Now.Year),1,1)).Days;
 			int hours = System.DateTime.Now.TimeOfDay.Hours -PlayerPrefs.GetInt("LastTimeHours");
 			int minutes = System.DateTime.Now.TimeOfDay.Minutes -PlayerPrefs.GetInt("LastTimeMinutes");
 			// The timestamp is rewritten at the current minute on every call (below). So each
@@ -61,6 +63,7 @@ public partial class MainMenu : MonoBehaviour {
 		/*******Set petrol*******/
 
 		PlayerPrefs.SetInt("LastTimeDay",System.DateTime.Now.DayOfYear);
+		PlayerPrefs.SetInt("LastTimeYear",System.DateTime.Now.Year);
 		// This timestamp must be saved after the refill calculation above. Writing it first would
 		// make every delta zero, and fuel would never refill.
 		PlayerPrefs.SetInt("LastTimeHours",System.DateTime.Now.TimeOfDay.Hours);
@@ -3477,6 +3480,8 @@ public partial class MainMenu : MonoBehaviour {
 				if(Input.GetTouch(i).deltaPosition.y<-movey&tap&taplock<=0){
 					audio.PlayOneShot(klik, sound);
 					lev=17f;
+					tap=false;
+					taplock=taplocktime;
 					BuyPaint.SetActive(false);
 					current=-1;
 					Unavailable.SetActive(false);
@@ -4245,6 +4250,7 @@ public partial class MainMenu : MonoBehaviour {
 			// and resets the name colour to black.
 			for (int i = 0; i < Input.touchCount; ++i){
 				if(Input.GetTouch(i).deltaPosition.y>movey&tap&taplock<=0){
+					tap=false;
 					taplock=taplocktime;
 					audio.PlayOneShot(klik, sound);
 					lev=0;

@@ -35,9 +35,8 @@ public class Pulsing : MonoBehaviour {
 		}	
 		
 		Color bk=sprite.color;
-		Mathf.Clamp(A,0,1);
-		// Alpha is taken directly from A, so min and max set the fade range.
-		bk.a=A;
+		// Alpha is A kept within 0..1, so min and max set the fade range.
+		bk.a=Mathf.Clamp(A,0,1);
 		sprite.color=bk;
 	}
 }

@@ -410,9 +410,9 @@ public class Sposobnosti : MonoBehaviour
                 Slowmo.Slow = 5;
                 if(MainMenu.RodHeatAccumulator == 2)
                 {
-                    // With this upgrade ability 2 cools down 10 extra ticks per tick. timer2 can
-                    // drop below zero, which still counts as ready.
-                    timer2 -= 10;
+                    // With this upgrade ability 2 cools down 10 extra ticks per tick, down to
+                    // zero, which counts as ready.
+                    timer2 = Mathf.Max(timer2 - 10, 0);
                 }
             }
             if(CarSelect.carnumber == 13)

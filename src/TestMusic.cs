@@ -48,12 +48,11 @@ public class TestMusic : MonoBehaviour {
 		audio.Play();
 	}
 	
-	void OnGUI(){
+	void Update(){
 		if(HPBar.damagetime>mute){
 			mute = HPBar.damagetime;
 		}
-		// Per-frame work is done in OnGUI, which can run several times a frame, so this decay can
-		// apply more than once per frame.
+		// Once a frame: the mute fades by 0.05 a second.
 		mute -= Time.deltaTime*0.05f;
 		
 		

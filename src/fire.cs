@@ -45,8 +45,8 @@ public class firespawner: MonoBehaviour {
 			// & binds tighter than |: with random on, 95% of ready steps fire; a miss delays the
 			// next try by 1–4 steps.
 			if (Random.Range(0,100)>=5 & userandom | !userandom){
-				// rotation.z is the quaternion component, not degrees.
-				Instantiate (fire, new Vector2 (transform.position.x, transform.position.y), Quaternion.Euler(0,0,transform.rotation.z+angle));
+				// The spawner's own heading in degrees, turned by angle.
+				Instantiate (fire, new Vector2 (transform.position.x, transform.position.y), Quaternion.Euler(0,0,transform.eulerAngles.z+angle));
 				timerBarrel = 0;
 			} else {
 				timerBarrel = -Random.Range (1, 5);

@@ -190,6 +190,17 @@ public class LevelTests : Play
 		Assert.Contains(made, seen);
 	}
 
+	// Car 2's flames leave their spawner along its heading, turned as the spawner is.
+	[Fact]
+	public void FlamesLeaveAlongTheSpawnersHeading()
+	{
+		Level(5, 2);
+		Find("firespawner").transform.rotation = Quaternion.Euler(0, 0, 30);
+		Type("tap 0.375 0.92");
+		Assert.True(Until(() => Count("Fire(Clone)") > 0, 60));
+		Assert.Equal(120, Find("Fire(Clone)").transform.eulerAngles.z, 1);
+	}
+
 	// Issue 6: a scrape on one side shows that side's spark while it lasts.
 	[Theory]
 	[InlineData("0.1", "sparkL", "sparkR")]

@@ -260,9 +260,9 @@ public class RunTests : Play
 		Assert.Equal(off ? 0 : 0.66f, Music.volume);
 	}
 
-	// Job 22: in a level an ad is shown whenever one is ready, none while none is.
+	// Job 22: in a level an ad is shown once one is ready, none while none is, and no other after it.
 	[Fact]
-	public void LevelShowsAnAdWheneverOneIsReady()
+	public void LevelShowsOneAdOnceOneIsReady()
 	{
 		Host.AdsReady = false;
 		Host.Load(2);
@@ -270,6 +270,8 @@ public class RunTests : Play
 		Assert.Equal(0, Host.AdsShown);
 		Host.AdsReady = true;
 		Type("wait 1");
+		Assert.Equal(1, Host.AdsShown);
+		Type("wait 60");
 		Assert.Equal(1, Host.AdsShown);
 	}
 }
