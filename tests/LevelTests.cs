@@ -31,7 +31,7 @@ public class LevelTests : Play
 	static int Count(string name) => Host.Objects.Count(g => g.name == name);
 	static float Length(string name) => Find(name).transform.localScale.x;
 
-	// Issue 5: steering moves the car, by the control layout; the road's edge stops it.
+	// Steering moves the car, by the control layout; the road's edge stops it.
 	[Theory]
 	[InlineData(1, "0.1", "0.9")]
 	[InlineData(2, "0.1", "0.375")]
@@ -48,7 +48,7 @@ public class LevelTests : Play
 		Assert.True(Player.transform.position.y < -0.5f);
 	}
 
-	// Issue 5: a run starts, stops on pause (the world, the gun and the steering stand still, the
+	// A run starts, stops on pause (the world, the gun and the steering stand still, the
 	// button shows play) and goes on at the second tap.
 	[Fact]
 	public void ARunStopsOnPauseAndGoesOnAtTheSecondTap()
@@ -115,7 +115,7 @@ public class LevelTests : Play
 		Assert.Equal(after, CarShoot.currentBK);
 	}
 
-	// Issue 6: an ammo or rocket box lengthens the ammo bar up to the magazine and flashes it;
+	// An ammo or rocket box lengthens the ammo bar up to the magazine and flashes it;
 	// the rocket box turns the shots into rockets for a while.
 	[Theory]
 	[InlineData(0, false)]
@@ -201,7 +201,7 @@ public class LevelTests : Play
 		Assert.Equal(120, Find("Fire(Clone)").transform.eulerAngles.z, 1);
 	}
 
-	// Issue 6: a scrape on one side shows that side's spark while it lasts.
+	// A scrape on one side shows that side's spark while it lasts.
 	[Theory]
 	[InlineData("0.1", "sparkL", "sparkR")]
 	[InlineData("0.9", "sparkR", "sparkL")]

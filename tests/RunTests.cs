@@ -22,7 +22,7 @@ public class RunTests : Play
 
 	static LevelGameplay Gameplay => Host.Objects.Select(g => g.GetComponent<LevelGameplay>()).First(l => l != null);
 
-	// Job 19, issue 5: a destroyed car slows time, the end menu shows after 2 s of real time, and
+	// Job 19: a destroyed car slows time, the end menu shows after 2 s of real time, and
 	// its buttons restart the level or go back to the menu.
 	[Theory]
 	[InlineData("0.306", "Level 1")]
@@ -45,7 +45,7 @@ public class RunTests : Play
 		if (scene != "MainMenu") { Assert.Equal(1, Car.LevelStatus); Assert.Equal(100f, Car.currentHP); Assert.False(Find("EndMenu").activeSelf); }
 	}
 
-	// Issue 5: reaching the finish on level 5 or 10 saves its goal, on other levels nothing.
+	// Job 19: reaching the finish on level 5 or 10 saves its goal, on other levels nothing.
 	[Theory]
 	[InlineData(5, "lev5")]
 	[InlineData(10, "lev10")]
@@ -62,7 +62,7 @@ public class RunTests : Play
 		if (key != null) Assert.Equal(1, PlayerPrefs.GetInt(key));
 	}
 
-	// Job 19, issue 6: the boss tank shot down pays 100 and unlocks the next level the first
+	// Job 19: the boss tank shot down pays 100 and unlocks the next level the first
 	// time only; as a tank it always pays 5 batteries and a tank kill; back to the menu.
 	[Theory]
 	[InlineData(3, 100, 4)]
