@@ -615,10 +615,10 @@ public partial class MainMenu : MonoBehaviour {
 		case ShowResult.Finished:
 			Debug.Log("Video completed. User rewarded");
 			// Reward of 5 battery, added to both the current balance and the running income total.
-			int opic = 5;
-			battery += opic;
+			int reward = 5;
+			battery += reward;
 			PlayerPrefs.SetInt("battery", battery);
-			PlayerPrefs.SetInt ("batteryIncome", PlayerPrefs.GetInt ("batteryIncome") + opic);
+			PlayerPrefs.SetInt ("batteryIncome", PlayerPrefs.GetInt ("batteryIncome") + reward);
 			if (rus == 1) {
 				TextOpicanie.GetComponent<Text>().text = "успешно получены";
 			} else {
