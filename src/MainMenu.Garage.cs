@@ -443,27 +443,27 @@ public partial class MainMenu : MonoBehaviour {
 	/// The level is written to lvl, not returned.
 	/// </summary>
 	void CarLvl(int E){
-		// Integer division already truncates, so the Floor calls change nothing. Example: E 4500
-		// gives (4500-2000)/300 = 8, plus 10, so level 18.
+		// Integer division drops the remainder. Example: E 4500 gives (4500-2000)/300 = 8, plus
+		// 10, so level 18.
 		if (E <= 2000) {
-			lvl = (int)Mathf.Floor (E / 200);
+			lvl = E / 200;
 		} else if (E <= 5000) {
-			lvl = (int)Mathf.Floor ((E-2000) / 300) + 10;
+			lvl = (E-2000) / 300 + 10;
 		} else if (E <= 10000) {
-			lvl = (int)Mathf.Floor ((E-5000) / 500) + 20;
+			lvl = (E-5000) / 500 + 20;
 		} else if (E <= 30000) {
 			// Band boundaries line up: E 30000 gives 20+30 = 50, and the next band also starts at
 			// 50.
-			lvl = (int)Mathf.Floor ((E-10000) / 1000) + 30;
+			lvl = (E-10000) / 1000 + 30;
 		} else if (E <= 100000) {
-			lvl = (int)Mathf.Floor ((E-30000) / 1400) + 50;
+			lvl = (E-30000) / 1400 + 50;
 		} else if (E <= 200000) {
-			lvl = (int)Mathf.Floor ((E-100000) / 2000) + 100;
+			lvl = (E-100000) / 2000 + 100;
 		} else if (E <= 350000) {
-			lvl = (int)Mathf.Floor ((E-200000) / 3000) + 150;
+			lvl = (E-200000) / 3000 + 150;
 		} else {
 			// Beyond 350000 the level keeps growing by one for every 7500 points, with no cap.
-			lvl = (int)Mathf.Floor ((E-350000) / 7500) + 200;
+			lvl = (E-350000) / 7500 + 200;
 		}
 
 	}
