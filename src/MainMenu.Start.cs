@@ -14,9 +14,9 @@ public partial class MainMenu : MonoBehaviour {
 	/// </summary>
 	void Start () {
 		// The y scale is set to 1.9 times the screen aspect ratio, and the old y value moves into
-		// x. At 1080x1920 this gives 1.9*1080/1920 ≈ 1.069. The 1.0f factor forces float division;
-		// integer division would give 0 on a portrait screen.
-		screen.transform.localScale=new Vector3(screen.transform.localScale.y,1.9f*Screen.width/(Screen.height*1.0f),1);
+		// x. At 1080x1920 this gives 1.9*1080/1920 ≈ 1.069. Multiplying by 1.9f first makes it a
+		// float division; integer division would give 0 on a portrait screen.
+		screen.transform.localScale=new Vector3(screen.transform.localScale.y,1.9f*Screen.width/Screen.height,1);
 		//load&save
 		if(PlayerPrefs.HasKey("last")){
 			CarSelect.carlast=PlayerPrefs.GetInt("last");
