@@ -1,11 +1,6 @@
-using System;
-using UnityEngine.Purchasing;
 using UnityEngine.Advertisements;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SocialPlatforms;
-using UnityEngine.SocialPlatforms.GameCenter;
-using Random = UnityEngine.Random;
 
 public partial class MainMenu : MonoBehaviour {
 
