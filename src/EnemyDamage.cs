@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.Advertisements;
-using UnityEngine.UI;
 
 /// <summary>
 /// Enemy vehicle health, steering and payout; behaviour is picked by substrings of the GameObject

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 using Random = UnityEngine.Random;
 /// <summary>
 /// Runs two abilities for the selected car as a tick-based state machine. sp1 and sp2 are 0 when
