@@ -44,7 +44,7 @@ public class EnemyDamage : MonoBehaviour {
 		// HPMAX is taken from the inspector HP at spawn, so HP must be set above zero or k below
 		// divides by zero.
 		HPMAX = HP;
-		if (this.name.Contains ("Hard")) {
+		if (name.Contains ("Hard")) {
 			LevelGameplay.hardtimer = hardtimer;
 		}
 		Player = GameObject.Find("Car").transform;
@@ -364,19 +364,19 @@ public class EnemyDamage : MonoBehaviour {
 	/// </summary>
 	public void HPcolor(){
 		Color temp = sprite.color;
-		if (HP * 1.0f / HPMAX * 1.0f > 0.5) {
-			R = 1 - (HP * 1.0f - 0.5f*HPMAX)/(0.5f*HPMAX);
+		if (HP / HPMAX > 0.5) {
+			R = 1 - (HP - 0.5f*HPMAX)/(0.5f*HPMAX);
 		} else {
 			R = 1;
 		}
 		// R and G are static, so the last enemy updated overwrites the shared values.
-		if (HP * 1.0f / HPMAX * 1.0f <= 0.5) {
-			G = HP * 1.0f /(0.5f*HPMAX);
+		if (HP / HPMAX <= 0.5) {
+			G = HP /(0.5f*HPMAX);
 		} else {
 			G = 1;
 		}
-		temp.r = 1 * R;
-		temp.g = 1 * G;
+		temp.r = R;
+		temp.g = G;
 		sprite.color = temp;
 		// Negative HP gives a negative scale, flipping the bar.
 		HPbar.localScale = new Vector3 (k * HP, 4, 0);
