@@ -40,8 +40,8 @@ public class TankTower : MonoBehaviour
 		Player = GameObject.Find("Car").transform;
 		Status="startdelay";
 		delay = 15;
-		shoot.volume = MainMenu.sound*1;
-		shoot2.volume = MainMenu.sound*1;
+		shoot.volume = MainMenu.sound;
+		shoot2.volume = MainMenu.sound;
 	}
 	
 	// Update is called once per frame
@@ -65,7 +65,7 @@ public class TankTower : MonoBehaviour
 		
 		// Tower eases toward the aim rotation at a rate scaled by deltaTime rather than snapping,
 		// so a fast-moving player can outrun it.
-		Tower.rotation = Quaternion.Lerp(Tower.rotation, transform.rotation, Time.deltaTime*1f);
+		Tower.rotation = Quaternion.Lerp(Tower.rotation, transform.rotation, Time.deltaTime);
 		
 		KD-=Time.deltaTime;
 		KD2-=Time.deltaTime;
