@@ -119,7 +119,7 @@ public class CarShoot : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool ajo=true;
+		bool goldOn=true;
 		if(Car.LevelStatus==1){
 			Car.Rocketsbonus-=Time.deltaTime;
 			if(Car.Rocketsbonus>0){
@@ -148,16 +148,16 @@ public class CarShoot : MonoBehaviour {
 		if(currentKD<=0 && currentBK>=zalp){
 			// Saves the gold-ammo count as it will be after this volley. This happens before the
 			// branch below picks the shot type, where rockets come first and spend no gold.
-			if(Car.Rocketsbonus<=0 && MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){
+			if(Car.Rocketsbonus<=0 && MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){
 				PlayerPrefs.SetInt("bonus4", MainMenu.bonus4-zalp);
 			}
 			if(CarSelect.carnumber==1){ // RODENT
 				if(Car.Rocketsbonus>0){ // BONUS
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-1.5f-Sposobnosti.sp1,1.5f + Sposobnosti.sp1)));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo && MainMenu.IvBullets==2){ // 4-bullets
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn && MainMenu.IvBullets==2){ // 4-bullets
 					Instantiate (bullet3_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-0.1f-Sposobnosti.sp1,0.1f + Sposobnosti.sp1)));
 					MainMenu.bonus4-=zalp;
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
 					Instantiate (bullet_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-1.5f-Sposobnosti.sp1,1.5f + Sposobnosti.sp1)));
 					MainMenu.bonus4-=zalp;
 				}else if(MainMenu.IvBullets==2){ // 4-bullets
@@ -194,7 +194,7 @@ public class CarShoot : MonoBehaviour {
 			if(CarSelect.carnumber==2){ // DART
 				if(Car.Rocketsbonus>0){ // BONUS
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-3,3)));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
 					Instantiate (bullet_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-3,3)));
 					MainMenu.bonus4-=zalp;
 				}else{ // ORDINARY
@@ -215,7 +215,7 @@ public class CarShoot : MonoBehaviour {
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,4));
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-4));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
 					Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Inverse(bullet.transform.rotation));
 					Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,7));
 					Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
@@ -242,23 +242,23 @@ public class CarShoot : MonoBehaviour {
 				// not aimed.
 				spawner.rotation=Quaternion.Euler(0,0,0);
 				if(MainMenu.BugAngle==2){
-					float xx=10;
-					float xy=100f;
+					float maxdist=10;
+					float mindist=100f;
 					// The marker stays hidden unless this scan finds a target. target keeps its
 					// old value when none is found.
 					marker.active=false;
-					GameObject[] xz = GameObject.FindGameObjectsWithTag("Enemy");
-					foreach (GameObject go in xz){
+					GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
+					foreach (GameObject go in enemies){
 						Vector3 diff = go.transform.position - spawner.position;
 						if(diff!=Vector3.zero){
 							// The angle is measured from straight up, so -90 points along +x. Only
 							// enemies within 10 degrees of that and closer than 10 units count.
-							// The nearest one wins, because xy shrinks with each match.
+							// The nearest one wins, because mindist shrinks with each match.
 							float rot = Mathf.Atan2(-diff.x, diff.y) * Mathf.Rad2Deg;
 							if(rot>-100 && rot<-80){ // -90 (+-10)
 								float curdist = Vector3.Distance(spawner.position, go.transform.position);
-								if(curdist<xy && curdist<xx){
-									xy = curdist;
+								if(curdist<mindist && curdist<maxdist){
+									mindist = curdist;
 									target = go.transform;
 									marker.active=true;
 									// Adding 90 turns the angle back so that rotation 0 fires
@@ -271,7 +271,7 @@ public class CarShoot : MonoBehaviour {
 				}
 				if(Car.Rocketsbonus>0){ // BONUS
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), spawner.rotation);
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){
 					Instantiate (bullet3_Gold, new Vector2(spawner.position.x,spawner.position.y), spawner.rotation);
 					MainMenu.bonus4-=zalp;
 				}else{
@@ -303,7 +303,7 @@ public class CarShoot : MonoBehaviour {
 					Instantiate (rocket, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,5));
 					Instantiate (rocket, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,-5));
 				}
-				else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){ // BONS
+				else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONS
 					Instantiate (bullet4_Gold, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,2));
 					Instantiate (bullet4_Gold, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,-2));
 					Instantiate (bullet4_Gold, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,5));
@@ -326,7 +326,7 @@ public class CarShoot : MonoBehaviour {
 			if(CarSelect.carnumber==7){ // SAMURAY
 				if(Car.Rocketsbonus>0){ // BONUS
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-2f,2f)));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
 					Instantiate (bullet_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-2f,2f)));
 					MainMenu.bonus4-=zalp;
 				}else{ // ORDINARY
@@ -357,7 +357,7 @@ public class CarShoot : MonoBehaviour {
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,0));
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,7));
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
 					if(MainMenu.RodDragon==2){
 						Instantiate (bulletFire, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-95));
 						Instantiate (bulletFire, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-90));
@@ -396,7 +396,7 @@ public class CarShoot : MonoBehaviour {
 						Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
 						Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,4));
 						Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-4));
-					}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){ // BONUS
+					}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
 						Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Inverse(bullet.transform.rotation));
 						Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,7));
 						Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
@@ -414,7 +414,7 @@ public class CarShoot : MonoBehaviour {
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-2f,2f)));	
 					// Refunds all but one round, so a single rocket here costs 1 instead of zalp.
 					currentBK+=(zalp-1);
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==ajo){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
 					Instantiate (bulletHeavy, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-0.5f,0.5f)));
 					MainMenu.bonus4-=zalp;
 				}else{ // ORDINARY
