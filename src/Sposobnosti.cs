@@ -598,9 +598,9 @@ public class Sposobnosti : MonoBehaviour
         {
             // The spread opens as the ability runs. At the start timeactive1 equals active1,
             // giving 0 degrees, and with active1 at 20 and 10 ticks left it is 6 degrees.
-            float krim = 12 * (1 - timeactive1 / active1);
-            Instantiate(rocket, new Vector2(transform.position.x, transform.position.y - 0.15f), Quaternion.Euler(0f, 0f, -90 - krim));
-            Instantiate(rocket, new Vector2(transform.position.x, transform.position.y + 0.15f), Quaternion.Euler(0f, 0f, -90 + krim));
+            float spread = 12 * (1 - timeactive1 / active1);
+            Instantiate(rocket, new Vector2(transform.position.x, transform.position.y - 0.15f), Quaternion.Euler(0f, 0f, -90 - spread));
+            Instantiate(rocket, new Vector2(transform.position.x, transform.position.y + 0.15f), Quaternion.Euler(0f, 0f, -90 + spread));
             AudioSource.PlayClipAtPoint(shootr, Cam.transform.position, MainMenu.sound);
             // Fires a pair every 5 ticks.
             localTimer1 = 5;
