@@ -443,7 +443,7 @@ public class a1 : MonoBehaviour {
 			
 			// Right-aligned mode: the loop starts at 5 minus the length, so "42" fills nom4 and
 			// nom5.
-			for(int i=0+(5-str.Length); i<5; i++)
+			for(int i=5-str.Length; i<5; i++)
 			{
 				test+=1;
 				
