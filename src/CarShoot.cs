@@ -119,7 +119,6 @@ public class CarShoot : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		bool goldOn=true;
 		if(Car.LevelStatus==1){
 			Car.Rocketsbonus-=Time.deltaTime;
 			if(Car.Rocketsbonus>0){
@@ -148,16 +147,16 @@ public class CarShoot : MonoBehaviour {
 		if(currentKD<=0 && currentBK>=zalp){
 			// Saves the gold-ammo count as it will be after this volley. This happens before the
 			// branch below picks the shot type, where rockets come first and spend no gold.
-			if(Car.Rocketsbonus<=0 && MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){
+			if(Car.Rocketsbonus<=0 && MainMenu.bonus4>=zalp && MainMenu.bon4==true){
 				PlayerPrefs.SetInt("bonus4", MainMenu.bonus4-zalp);
 			}
 			if(CarSelect.carnumber==1){ // RODENT
 				if(Car.Rocketsbonus>0){ // BONUS
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-1.5f-Sposobnosti.sp1,1.5f + Sposobnosti.sp1)));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn && MainMenu.IvBullets==2){ // 4-bullets
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true && MainMenu.IvBullets==2){ // 4-bullets
 					Instantiate (bullet3_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-0.1f-Sposobnosti.sp1,0.1f + Sposobnosti.sp1)));
 					MainMenu.bonus4-=zalp;
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){ // BONUS
 					Instantiate (bullet_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-1.5f-Sposobnosti.sp1,1.5f + Sposobnosti.sp1)));
 					MainMenu.bonus4-=zalp;
 				}else if(MainMenu.IvBullets==2){ // 4-bullets
@@ -194,7 +193,7 @@ public class CarShoot : MonoBehaviour {
 			if(CarSelect.carnumber==2){ // DART
 				if(Car.Rocketsbonus>0){ // BONUS
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-3,3)));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){ // BONUS
 					Instantiate (bullet_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-3,3)));
 					MainMenu.bonus4-=zalp;
 				}else{ // ORDINARY
@@ -215,7 +214,7 @@ public class CarShoot : MonoBehaviour {
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,4));
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-4));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){ // BONUS
 					Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Inverse(bullet.transform.rotation));
 					Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,7));
 					Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
@@ -271,7 +270,7 @@ public class CarShoot : MonoBehaviour {
 				}
 				if(Car.Rocketsbonus>0){ // BONUS
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), spawner.rotation);
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){
 					Instantiate (bullet3_Gold, new Vector2(spawner.position.x,spawner.position.y), spawner.rotation);
 					MainMenu.bonus4-=zalp;
 				}else{
@@ -303,7 +302,7 @@ public class CarShoot : MonoBehaviour {
 					Instantiate (rocket, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,5));
 					Instantiate (rocket, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,-5));
 				}
-				else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONS
+				else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){ // BONS
 					Instantiate (bullet4_Gold, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,2));
 					Instantiate (bullet4_Gold, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,-2));
 					Instantiate (bullet4_Gold, new Vector2(spawner.position.x+0.7f,spawner.position.y), Quaternion.Euler(0,0,5));
@@ -326,7 +325,7 @@ public class CarShoot : MonoBehaviour {
 			if(CarSelect.carnumber==7){ // SAMURAY
 				if(Car.Rocketsbonus>0){ // BONUS
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-2f,2f)));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){ // BONUS
 					Instantiate (bullet_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-2f,2f)));
 					MainMenu.bonus4-=zalp;
 				}else{ // ORDINARY
@@ -357,7 +356,7 @@ public class CarShoot : MonoBehaviour {
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,0));
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,7));
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){ // BONUS
 					if(MainMenu.RodDragon==2){
 						Instantiate (bulletFire, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-95));
 						Instantiate (bulletFire, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-90));
@@ -396,7 +395,7 @@ public class CarShoot : MonoBehaviour {
 						Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
 						Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,4));
 						Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-4));
-					}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
+					}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){ // BONUS
 						Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Inverse(bullet.transform.rotation));
 						Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,7));
 						Instantiate (bullet2_Gold, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,-7));
@@ -414,7 +413,7 @@ public class CarShoot : MonoBehaviour {
 					Instantiate (rocket, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-2f,2f)));	
 					// Refunds all but one round, so a single rocket here costs 1 instead of zalp.
 					currentBK+=(zalp-1);
-				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==goldOn){ // BONUS
+				}else if(MainMenu.bonus4>=zalp && MainMenu.bon4==true){ // BONUS
 					Instantiate (bulletHeavy, new Vector2(spawner.position.x,spawner.position.y), Quaternion.Euler(0,0,Random.Range(-0.5f,0.5f)));
 					MainMenu.bonus4-=zalp;
 				}else{ // ORDINARY

@@ -238,12 +238,12 @@ public class Sposobnosti : MonoBehaviour
             // runs on the activation tick too.
             timeactive1 = active1;
             sp1 = 2;
-            if (CarSelect.carnumber == 1) AmmoBar.IvolgaDpm = true; ;
+            if (CarSelect.carnumber == 1) AmmoBar.IvolgaDpm = true;
             // The boost lasts until the ability ends, where SuperControl goes back to 1.
             if (CarSelect.carnumber == 2 && MainMenu.HotNitro == 2) Car.SuperControl = 1.4f;
             if(CarSelect.carnumber == 4)
             {
-                timeactive1 = active1; ;
+                timeactive1 = active1;
             }
 
         }
