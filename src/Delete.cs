@@ -1,7 +1,4 @@
-using System;
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.Purchasing;
 
 public class Delete : MonoBehaviour
 {
@@ -19,22 +16,22 @@ public class Delete : MonoBehaviour
 
     private void Start()
     {
-        this.cam = GameObject.Find("Main Camera").transform;
+        cam = GameObject.Find("Main Camera").transform;
         // Zero disables the timed destroy; only the camera distance check removes the object then.
-        if (this.timer != 0f)
+        if (timer != 0f)
         {
-            UnityEngine.Object.Destroy(base.gameObject, this.timer);
+            Destroy(gameObject, timer);
         }
     }
 
     private void Update()
     {
-        this.dist = base.transform.position.x - this.cam.transform.position.x;
+        dist = transform.position.x - cam.transform.position.x;
         // Distance is horizontal only, in world units; negative means behind the camera. Each flag
         // adds its own limit, and any one met destroys the object.
-        if ((this.dist < -4f & this.down) | (this.dist < -3f & this.downbull) | (this.dist > 3.8f & this.up))
+        if ((dist < -4f & down) | (dist < -3f & downbull) | (dist > 3.8f & up))
         {
-            UnityEngine.Object.Destroy(base.gameObject);
+            Destroy(gameObject);
         }
     }
 }

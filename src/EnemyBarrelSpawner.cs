@@ -1,7 +1,4 @@
-using System;
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.Purchasing;
 
 public class EnemyBarrelSpawner : MonoBehaviour
 {
@@ -25,12 +22,12 @@ public class EnemyBarrelSpawner : MonoBehaviour
 
     private void Start()
     {
-        this.Cam = GameObject.Find("Main Camera").transform;
+        Cam = GameObject.Find("Main Camera").transform;
         // A static spawner places one projectile and removes itself, so it never fires again.
-        if (this.statick)
+        if (statick)
         {
-            UnityEngine.Object.Instantiate(this.barrel, new Vector2(base.transform.position.x, base.transform.position.y), base.transform.rotation);
-            UnityEngine.Object.Destroy(base.gameObject);
+            Instantiate(barrel, new Vector2(transform.position.x, transform.position.y), transform.rotation);
+            Destroy(gameObject);
         }
     }
 
@@ -38,20 +35,20 @@ public class EnemyBarrelSpawner : MonoBehaviour
     {
         // Counts physics steps, not seconds, so DPM is the number of fixed updates between shots;
         // it starts at -1, so the first shot comes one step later.
-        this.timerBarrel += 1f;
-        if (this.timerBarrel >= this.DPM)
+        timerBarrel += 1f;
+        if (timerBarrel >= DPM)
         {
-            UnityEngine.Object.Instantiate(this.barrel, new Vector2(base.transform.position.x, base.transform.position.y), Quaternion.Inverse(Quaternion.Inverse(base.transform.rotation)));
-            this.timerBarrel = 0f;
-            if (this.shoot)
+            Instantiate(barrel, new Vector2(transform.position.x, transform.position.y), Quaternion.Inverse(Quaternion.Inverse(transform.rotation)));
+            timerBarrel = 0f;
+            if (shoot)
             {
                 // Played at the camera so the volume does not fall off with distance;
                 // MainMenu.sound sets the level.
-                AudioSource.PlayClipAtPoint(this.shot, this.Cam.position, MainMenu.sound);
+                AudioSource.PlayClipAtPoint(shot, Cam.position, MainMenu.sound);
             }
-            if (this.rocket)
+            if (rocket)
             {
-                AudioSource.PlayClipAtPoint(this.zap, this.Cam.position, MainMenu.sound);
+                AudioSource.PlayClipAtPoint(zap, Cam.position, MainMenu.sound);
             }
         }
     }

@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.Purchasing;
 
 public class deactivator : MonoBehaviour
 {
@@ -12,15 +10,15 @@ public class deactivator : MonoBehaviour
     {
         // Restarts the countdown each time the object is enabled, so a pooled object gets the full
         // time again.
-        this.timer = this.time;
+        timer = time;
     }
 
     private void Update()
     {
-        this.timer -= Time.deltaTime;
-        if (this.timer <= 0f)
+        timer -= Time.deltaTime;
+        if (timer <= 0f)
         {
-            base.gameObject.SetActive(false);
+            gameObject.SetActive(false);
         }
     }
 }
