@@ -38,7 +38,7 @@ public class EnemyBarrelSpawner : MonoBehaviour
         timerBarrel += 1f;
         if (timerBarrel >= DPM)
         {
-            Instantiate(barrel, new Vector2(transform.position.x, transform.position.y), Quaternion.Inverse(Quaternion.Inverse(transform.rotation)));
+            Instantiate(barrel, new Vector2(transform.position.x, transform.position.y), transform.rotation);
             timerBarrel = 0f;
             if (shoot)
             {
