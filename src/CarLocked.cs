@@ -1,6 +1,4 @@
 using UnityEngine;
-using UnityEngine.UI;
-using UnityEngine.Advertisements;
 /// <summary>
 /// Hides this lock icon at start if any enabled condition holds; nothing here shows it again.
 /// </summary>
