@@ -1,4 +1,3 @@
-using UnityEngine;
 namespace Com.Google.Android.Gms.Common.Api
 {
 public interface Result
@@ -16,4 +15,3 @@ public interface ResultCallback<R> where R : Result
 void onResult(R p0);
 }
 }
-#pragma warning restore 1591

@@ -1,5 +1,3 @@
-using UnityEngine;
-using Com.Google.Android.Gms.Common.Api;
 namespace Com.Google.Android.Gms.Games.Stats
 {
 /// <summary>
@@ -20,4 +18,3 @@ float getHighSpenderProbability();
 float getTotalSpendNext28Days();
 }
 }
-#pragma warning restore 1591
