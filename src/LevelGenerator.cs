@@ -53,35 +53,35 @@ public class LevelGenerator : MonoBehaviour {
 			if (rand==1) {
 				// Placed 500 units ahead so it exists before it comes into view. Parenting under
 				// this object groups the segments.
-				Transform fin = (Transform)Instantiate(road1,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road1,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==2) {
-				Transform fin = (Transform)Instantiate(road2,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road2,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==3) {
-				Transform fin = (Transform)Instantiate(road3,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road3,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==4) {
-				Transform fin = (Transform)Instantiate(road4,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road4,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==5) {
-				Transform fin = (Transform)Instantiate(road5,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road5,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==6) {
-				Transform fin = (Transform)Instantiate(road6,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road6,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==7) {
-				Transform fin = (Transform)Instantiate(road7,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road7,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==8) {
-				Transform fin = (Transform)Instantiate(road8,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road8,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==9) {
-				Transform fin = (Transform)Instantiate(road9,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road9,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 			if (rand==10) {
-				Transform fin = (Transform)Instantiate(road10,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
-				fin.transform.parent=this.transform;}
+				Transform segment = Instantiate(road10,new Vector2(Cam.transform.position.x+500,0), Quaternion.Inverse(road1.rotation));
+				segment.transform.parent=this.transform;}
 					}
 		}
 		}
