@@ -72,11 +72,11 @@ public class HPBar : MonoBehaviour {
 						// Above half HP, red rises as HP falls and green stays 1. Below half,
 						// green falls and red stays 1. For HP 100 and current 75:
 						// R=1-(75-50)/50=0.5, G=1. For current 25: R=1, G=0.5.
-						if (Car.currentHP*1f/Car.HP*1f>0.5f) {
-								R=1-(Car.currentHP*1f-0.5f*Car.HP)/(0.5f*Car.HP);
+						if (Car.currentHP/Car.HP>0.5f) {
+								R=1-(Car.currentHP-0.5f*Car.HP)/(0.5f*Car.HP);
 						} else {R=1;}
-						if (Car.currentHP*1f/Car.HP*1f<=0.5f) {
-								G=Car.currentHP*1f/(0.5f*Car.HP);
+						if (Car.currentHP/Car.HP<=0.5f) {
+								G=Car.currentHP/(0.5f*Car.HP);
 						} else {G=1;}
 		B=0;
 		arrowup.SetActive(false);
@@ -162,7 +162,7 @@ public class HPBar : MonoBehaviour {
 		R=Mathf.Clamp(R,0,1);
 		G=Mathf.Clamp(G,0,1);
 		B=Mathf.Clamp(B,0,1);
-				temp.r=1*R;temp.g=1*G; temp.b=1*B;
+				temp.r=R;temp.g=G; temp.b=B;
 				sprite1.color = temp;
 				sprite2.color = temp;
 	
