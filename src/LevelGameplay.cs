@@ -128,11 +128,11 @@ public class LevelGameplay : MonoBehaviour {
 
 		// Rebuilt from scratch every step. Every object tagged Enemy must carry EnemyDamage, or
 		// this throws.
-		GameObject[] hp = GameObject.FindGameObjectsWithTag("Enemy");
+		GameObject[] enemies = GameObject.FindGameObjectsWithTag("Enemy");
 		EnemyMoney=0;
-		foreach (GameObject id in hp)
+		foreach (GameObject enemy in enemies)
 			{
-			EnemyMoney+=id.GetComponent<EnemyDamage>().money;
+			EnemyMoney+=enemy.GetComponent<EnemyDamage>().money;
 			}
 		
 				}
