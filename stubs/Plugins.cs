@@ -1,7 +1,7 @@
 // Stand-ins for the plug-ins and services that cannot run here: Unity Ads (ad stand-in),
 // Unity IAP (billing stand-in: every purchase is answered unpaid unless a test's own call makes
 // the store pay), Google Play Games and Social (sign-in stand-in), the Play services Status type,
-// UI.Text, and the SceneManagement and Networking namespaces.
+// and UI.Text.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,11 +15,6 @@ namespace UnityEngine.UI
 		public Color color = Color.white;
 	}
 }
-
-namespace UnityEngine.SceneManagement { internal static class Marker { } }
-namespace UnityEngine.Networking { internal static class Marker { } }
-namespace UnityEngine.SocialPlatforms.GameCenter { internal static class Marker { } }
-
 
 namespace UnityEngine
 {
