@@ -32,8 +32,7 @@ public class Mine : MonoBehaviour
             AudioSource.PlayClipAtPoint(boom, Cam.transform.position, MainMenu.sound);
             Instantiate(exp, new Vector2(transform.position.x, transform.position.y), Quaternion.Inverse(transform.rotation));
             Destroy(gameObject);
-            // 200 / HPMAX is integer division if both are ints, so enemies with more than 200 max
-            // hp lose only the flat 5.
+            // 200 / HPMAX plus a flat 5, so an enemy with less max hp loses more: 15 at 20, 6 at 200.
             col.gameObject.GetComponent<EnemyDamage>().HP -= 200 / col.gameObject.GetComponent<EnemyDamage>().HPMAX + 5;
             col.gameObject.GetComponent<EnemyDamage>().HPcolor();
         }
